@@ -94,7 +94,7 @@ public class MenuFps1 : MonoBehaviour
 			break;
 		case "MoreBtn":
 			if(ChartboostSDK.Chartboost.hasMoreApps(ChartboostSDK.CBLocation.Default)){
-				
+				ChartboostSDK.Chartboost.showMoreApps (ChartboostSDK.CBLocation.Default);
 			}
 			else{
 				ExitFps1.exitScript.ShowExit(false);

@@ -15,7 +15,7 @@ public class UnityAds : MonoBehaviour {
 		string gameId = androidGameId;
 		
 		Debug.Log(string.Format("Initialize Unity Ads using Game ID {0} with Test Mode {1}.", gameId, (enableTestMode) ? "enabled" : "disabled"));
-		Advertisement.Initialize("YOUR_GAME_ID", enableTestMode);
+		Advertisement.Initialize(gameId, enableTestMode);
 	}
 	
 	void Update () {

@@ -1,0 +1,6 @@
+public enum GameState { MENU }
+
+public class GameR
+{
+	public static GameState gameState;
+}
