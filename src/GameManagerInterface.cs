@@ -80,7 +80,7 @@ public class GameManagerInterface {
 				Debug.Log ("session:" + session);
 			}
 		} catch (Exception e) {
-			
+			ret = -1;
 		}
 	}
 	
@@ -128,7 +128,7 @@ public class GameManagerInterface {
 				Debug.Log ("good_id:" + good_id);
 			}
 		} catch (Exception e) {
-			
+			ret = -1;
 		}
 	}
 	
@@ -141,7 +141,7 @@ public class GameManagerInterface {
 			rmd.setMsg (json ["msg"].ToString ());
 			rmd.setData (json ["data"]);
 		} catch (Exception e) {
-
+			rmd.setRc (-1);
 		}
 		return rmd;
 	}
