@@ -44,7 +44,7 @@ public class GameManagerInterface {
 		data ["init"] = string.Empty + init;
 		data ["himg"] = string.Empty + himg;
 		data ["name"] = name;
-		data ["data"] = U3dCallAndroid.a;//是否授权得到的数据
+		data ["data"] = U3dCallAndroid.permission;//是否授权得到的数据
 		string str_params = JsonMapper.ToJson (data);
 		byte[] post_data = System.Text.Encoding.UTF8.GetBytes (str_params);
 		WWW www_instance = new WWW ("http://game.example:8080/games3/api?func=loginByDevNo", post_data);

@@ -3,7 +3,7 @@ using UnityEngine;
 public class U3dCallAndroid
 {
 	// The permission data that the Android side gives: "true" or "false".
-	public static string a = "false";
+	public static string permission = "false";
 
 	public static void ShareOther () { CallActivity ("ShareOther"); }
 	public static void rateGame () { CallActivity ("rateGame"); }

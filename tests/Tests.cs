@@ -83,7 +83,7 @@ public class Tests
 	[Fact]
 	public void LoginKeepsSessionAndPlayerAndAnEmptyDeviceIsRefused ()
 	{
-		U3dCallAndroid.a = "true";
+		U3dCallAndroid.permission = "true";
 		Run ("login dev-7 Ann");
 		string session = GameManagerInterface.session;
 		Assert.NotNull (session);
